@@ -12,7 +12,7 @@ GrabHands[] hands = { manager.Left = new GameObject().AddComponent<GrabHands>(),
 
 foreach (string frame in args)
 {
-    for (int i = 0; i < 2; i++)
+    for (int i = 0; i < hands.Length; i++)
     {
         hands[i].transform.localPosition = hands[i].StartPosition + Vector3.UnitZ * float.Parse(frame.Split(',')[i]);
     }
